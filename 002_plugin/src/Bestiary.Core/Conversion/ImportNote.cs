@@ -1,5 +1,7 @@
 namespace ZalraRia.Bestiary.Conversion;
 
+public enum ImportNoteKind { Skipped, Clamped, Fallback }
+
 public sealed class ImportNote
 {
     internal ImportNote(ImportNoteKind kind, string source, string text)

@@ -2,6 +2,9 @@ using System.Text.RegularExpressions;
 
 namespace ZalraRia.Bestiary.Conversion;
 
+/// <summary>What the import does with a file: copy it, hand it to Wildblood, or leave it.</summary>
+public enum WorkshopAction { Copy, Wildblood, Ignore }
+
 public readonly struct WorkshopFile
 {
     public WorkshopFile(string path, WorkshopAction action) { Path = path; Action = action; }

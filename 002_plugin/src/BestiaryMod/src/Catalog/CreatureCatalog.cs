@@ -2,6 +2,29 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace ZalraRia.Bestiary.Catalog {
+    public enum BestiaryModule {
+        Crypt,
+        Forest,
+        Mountain,
+        Sea,
+        Skeletons,
+        Kit,
+        ArsenalCrafting,
+        }
+
+    /// <summary>How a creature comes into the world.</summary>
+    public enum SpawnKind {
+        MimicSwap,
+        GreydwarfShare,
+        ZoneEntry,
+        SkeletonDraw,
+        ChamberSpawner,
+        Raised,
+        WildShare,
+        RegionClaim,
+        SpawnerRoll,
+        }
+
     /// <summary>One planned drop of a creature.</summary>
     public sealed class DropSpec {
         public DropSpec(string item, int min, int max, float chance = 1f, bool levelMultiplier = true,

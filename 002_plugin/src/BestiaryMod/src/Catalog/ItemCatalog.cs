@@ -2,6 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace ZalraRia.Bestiary.Catalog {
+    public enum ItemKind {
+        Weapon,
+        Material,
+        Ammo,
+        Food,
+        Shield,
+        }
+
     public readonly struct FoodStats {
         public FoodStats(float health, float stamina, float regen, float burnTime) {
             Health = health;

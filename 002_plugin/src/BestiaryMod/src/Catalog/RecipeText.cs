@@ -89,6 +89,12 @@ namespace ZalraRia.Bestiary.Catalog {
             }
         }
 
+    public enum RecipeStationOutcome {
+        Off,
+        NoStation,
+        Enabled,
+        }
+
     /// <summary>
     /// Whether a recipe this mod writes takes effect, given whether it is active and whether its
     /// station was found.

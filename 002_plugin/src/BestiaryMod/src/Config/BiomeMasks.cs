@@ -3,6 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace ZalraRia.Bestiary.Config {
+    /// <summary>The game's biomes, by the game's own values.</summary>
+    [Flags]
+    public enum BiomeMask {
+        None = 0,
+        Meadows = 1,
+        Swamp = 2,
+        Mountain = 4,
+        BlackForest = 8,
+        Plains = 16,
+        AshLands = 32,
+        DeepNorth = 64,
+        Ocean = 256,
+        Mistlands = 512,
+        }
+
     /// <summary>Parses and formats the biome masks offered by the config UI.</summary>
     public static class BiomeMasks {
         static readonly BiomeMask[] Singles = {

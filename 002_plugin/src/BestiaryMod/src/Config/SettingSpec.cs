@@ -1,6 +1,11 @@
 using System;
 
 namespace ZalraRia.Bestiary.Config {
+    public enum SettingScope {
+        Local,
+        ServerAuthoritative,
+        }
+
     /// <summary>One configuration entry.</summary>
     public sealed class SettingSpec {
         public SettingSpec(string section, string key, SettingScope scope, object defaultValue,
@@ -43,5 +48,9 @@ namespace ZalraRia.Bestiary.Config {
             if (Maximum.HasValue && value > Maximum.Value) value = Maximum.Value;
             return value;
             }
+
+        public int Clamp(int value) => (int)Limit(value);
+
+        public float Clamp(float value) => (float)Limit(value);
         }
     }
