@@ -9,7 +9,10 @@ namespace Bestiary.Tests;
 /// <summary>The mod's jobs, read from what the plug-in registered once the host started it.</summary>
 public class ModTests
 {
-    static readonly BepInPlugin Plugin = Host.Start(Assembly.Load("Bestiary"));
+    static readonly BepInPlugin Plugin;
+
+    // A static constructor, so that the host starts the plug-in before any test here runs, once.
+    static ModTests() => Plugin = Host.Start(Assembly.Load("Bestiary"));
 
     [Fact]
     public void TheHostStartsThePluginWhoseAwakeRegistersOnce()
