@@ -22,10 +22,12 @@ public class InteropTests
     {
         var loot = new List<string>();
         var levels = new Dictionary<string, int>();
+        var itemClasses = new Dictionary<string, string>();
         var classes = Tuple.Create<Func<string, string, bool>, Func<string, int, bool>, Func<string, bool>>(
-            (itemClass, prefab) => itemClass.Length > 0, (prefab, level) => levels.TryAdd(prefab, level), json => { loot.Add(json); return true; });
+            (prefab, itemClass) => itemClasses.TryAdd(prefab, itemClass), (prefab, level) => levels.TryAdd(prefab, level), json => { loot.Add(json); return true; });
         Assert.Equal(InteropOutcome.Registered, InteropCalls.RegisterInscribe(classes, BiomeMask.Meadows | BiomeMask.Mountain, BiomeMask.Swamp));
         Assert.Equal((2, 4, 10), (levels["ECP_BoneBow"], levels["ECP_ShieldKraken"], levels.Count));
+        Assert.Equal(levels.Keys, itemClasses.Keys);
         Assert.Equal(18, loot.Count);
         Assert.Contains("\"prefab\": \"ECP_RimeGiant\", \"boss\": true, \"tier\": 1,", loot[1]);
         Assert.Equal("{ \"prefab\": \"ECP_GreydwarfSlinger\", \"tier\": 3 }", loot[5]);
@@ -48,6 +50,7 @@ public class InteropTests
             WildbloodDefaults.Json(WildbloodDefaults.Find("ECP_RimeGiant")));
         Assert.Equal("{\"prefab\":\"ECP_HeadsmanSkeleton\",\"worthless\":true}", WildbloodDefaults.Json(WildbloodDefaults.Find("ECP_HeadsmanSkeleton")));
         Assert.Equal("{\"prefab\":\"MW_MarrowLantern\",\"cloaked_reveal\":0}", WildbloodDefaults.Json(WildbloodDefaults.Find("MW_MarrowLantern"), 0));
+        Assert.Equal("{\"prefab\":\"MW_MarrowLantern\",\"cloaked_reveal\":-1}", WildbloodDefaults.Json(WildbloodDefaults.Find("MW_MarrowLantern"), -1));
         Assert.Equal("{\"prefab\":\"a\\\"b\\\\\",\"mini_boss\":true}", WildbloodDefaults.Json(new CreatureDefaults("a\"b\\", miniBoss: true)));
         Assert.Null(WildbloodDefaults.Find("Troll"));
     }

@@ -67,7 +67,7 @@ public static class WildbloodDefaults
         if (d.Worthless) b.Append(",\"worthless\":true");
         if (d.Body is not null) b.Append(",\"body\":").Append(Quote(d.Body));
         // The key is sent when there is a reveal, and always for the Marrow Lantern.
-        if (reveal > 0 || (d.Prefab == "MW_MarrowLantern" && reveal == 0)) b.Append(",\"cloaked_reveal\":").Append(reveal);
+        if (reveal > 0 || d.Prefab == "MW_MarrowLantern") b.Append(",\"cloaked_reveal\":").Append(reveal);
         if (d.NeverTraits.Count > 0) b.Append(",\"never_traits\":[").Append(string.Join(",", d.NeverTraits.Select(Quote))).Append(']');
         if (d.NeverDevoured) b.Append(",\"never_devoured\":true");
         if (d.ExcludedAspects.Count > 0) b.Append(",\"excluded_aspects\":[").Append(string.Join(",", d.ExcludedAspects.Select(Quote))).Append(']');

@@ -25,7 +25,7 @@ public static class InteropCalls
     {
         if (classes is null || classes.Item1 is null || classes.Item2 is null || classes.Item3 is null)
             return InteropOutcome.Absent;
-        var calls = InscribeTable.Gear.Select(g => (Func<bool>)(() => classes.Item1(g.ItemClass, g.Prefab) & classes.Item2(g.Prefab, g.Level)))
+        var calls = InscribeTable.Gear.Select(g => (Func<bool>)(() => classes.Item1(g.Prefab, g.ItemClass) & classes.Item2(g.Prefab, g.Level)))
             .Concat(InscribeTable.CreatureLoot(rimeGiantBiomes, slingerBiomes)
                 .Select(p => (Func<bool>)(() => classes.Item3(p.Json))));
         return Send(calls);
