@@ -49,14 +49,14 @@ public class ConversionTests
             "creatures.yml", "attacks_boss.yaml", "factions.yml", "levels.yml", "karma_pvp.yml",
             @"localization\German.yaml", "textures/Wolf.PNG", "textures/cm_sample.png",
             "../creatures.yml", "/creatures.yml", "C:/creatures.yml", "./ai.yml", "sub/creatures.yml",
-            "textures/deep/wolf.png", "localization/.yml", "notes.txt", null,
+            "textures/deep/wolf.png", "localization/.yml", "localization/.yaml", "notes.txt", null,
         });
         Assert.Equal(new[]
         {
             WorkshopAction.Copy, WorkshopAction.Copy, WorkshopAction.Copy, WorkshopAction.Wildblood, WorkshopAction.Wildblood,
             WorkshopAction.Copy, WorkshopAction.Copy, WorkshopAction.Copy,
             WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore,
-            WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore,
+            WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore, WorkshopAction.Ignore,
         }, plan.Files.Select(f => f.Action));
         Assert.Equal("localization/German.yaml", plan.Files[5].Path);
         Assert.Equal(new[] { "textures/cm_sample.png" }, plan.SampleTextures);

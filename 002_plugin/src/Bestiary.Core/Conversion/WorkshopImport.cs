@@ -74,7 +74,7 @@ public static class WorkshopImport
         {
             var folder = path.Substring(0, slash);
             var file = path.Substring(slash + 1);
-            if (folder == "localization" && (file.EndsWith(".yml", StringComparison.Ordinal) || file.EndsWith(".yaml", StringComparison.Ordinal)) && file.Length > 4)
+            if (folder == "localization" && (file.EndsWith(".yml", StringComparison.Ordinal) || file.EndsWith(".yaml", StringComparison.Ordinal)) && file.LastIndexOf('.') > 0)
                 return WorkshopAction.Copy;
             if (folder == "textures" && file.EndsWith(".png", StringComparison.OrdinalIgnoreCase) && file.Length > 4)
                 return WorkshopAction.Copy;
