@@ -117,7 +117,7 @@ internal static class Creature_Registry
 
             // SPAWN TIMER AND MAX AMOUNT OF SPAWN
             GroupSize = new Range(1, 2),        // amount of creatues in the group
-            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 30 min (60 second x 30), after unsucful tryes, it start to lower his chances.
+            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 32 min (60 second x 32), after unsucful tryes, it start to lower his chances.
             Maximum = 2
         };
 
@@ -352,7 +352,7 @@ internal static class Creature_Registry
 
             // SPAWN TIMER AND MAX AMOUNT OF SPAWN
             GroupSize = new Range(1, 1),        // amount of creatues in the group
-            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 30 min (60 second x 30), after unsucful tryes, it start to lower his chances.
+            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 32 min (60 second x 32), after unsucful tryes, it start to lower his chances.
             Maximum = 1
         };
 
@@ -445,7 +445,7 @@ internal static class Creature_Registry
 
             // SPAWN TIMER AND MAX AMOUNT OF SPAWN
             GroupSize = new Range(3, 5),        // amount of creatues in the group
-            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 30 min (60 second x 30), after unsucful tryes, it start to lower his chances.
+            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 32 min (60 second x 32), after unsucful tryes, it start to lower his chances.
             Maximum = 1
         };
 
@@ -592,7 +592,7 @@ internal static class Creature_Registry
 
             // SPAWN TIMER AND MAX AMOUNT OF SPAWN
             GroupSize = new Range(1, 2),        // amount of creatues in the group
-            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 30 min (60 second x 30), after unsucful tryes, it start to lower his chances.
+            CheckSpawnInterval = 1900,          // ~ first try to spawn a group at 32 min (60 second x 32), after unsucful tryes, it start to lower his chances.
             Maximum = 2
         };
 
@@ -638,7 +638,7 @@ internal static class Creature_Registry
 
             // SPAWN TIMER AND MAX AMOUNT OF SPAWN
             GroupSize = new Range(1, 2),        // amount of creatues in the group
-            CheckSpawnInterval = 1600,          // ~ first try to spawn a group at 25 min (60 second x 25), after unsucful tryes, it start to lower his chances.
+            CheckSpawnInterval = 1600,          // ~ first try to spawn a group at 27 min (60 second x 27), after unsucful tryes, it start to lower his chances.
             Maximum = 2
         };
 
@@ -773,7 +773,7 @@ internal static class Creature_Registry
 
              // SPAWN TIMER AND MAX AMOUNT OF SPAWN
              GroupSize = new Range(1, 2),        // amount of creatues in the group
-             CheckSpawnInterval = 1600,          // ~ first try to spawn a group at 25 min (60 second x 25), after unsucful tryes, it start to lower his chances.
+             CheckSpawnInterval = 1600,          // ~ first try to spawn a group at 27 min (60 second x 27), after unsucful tryes, it start to lower his chances.
              Maximum = 2
          };
 
