@@ -128,7 +128,7 @@ namespace ZalraRia.Bestiary.Catalog {
 
         static CreatureDefinition[] Build() {
             var list = new List<CreatureDefinition> {
-                new CreatureDefinition("ECP_CryptMimic", "enemy_ecp_cryptmimic", "Skeleton", BestiaryModule.Crypt, SpawnKind.MimicSwap, System.Array.Empty<DropSpec>(), false, dropsChestLoot: true),
+                new CreatureDefinition("ECP_CryptMimic", "enemy_ecp_cryptmimic", Skeleton, BestiaryModule.Crypt, SpawnKind.MimicSwap, System.Array.Empty<DropSpec>(), false, dropsChestLoot: true),
                 new CreatureDefinition("ECP_GreydwarfSlinger", "enemy_ecp_greydwarfslinger", "Greydwarf", BestiaryModule.Forest, SpawnKind.GreydwarfShare,
                     new[] { new DropSpec("Stone", 2, 4) }, true),
                 new CreatureDefinition("ECP_RimeGiant", "enemy_ecp_rimegiant", "Troll", BestiaryModule.Mountain, SpawnKind.ZoneEntry,

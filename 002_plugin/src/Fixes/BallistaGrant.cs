@@ -11,7 +11,7 @@ public static class BallistaGrant
     /// <summary>Whether the wielder is within reach of the load and on the use point's side: the one place the
     /// grant can be asked for. <paramref name="localForward"/> is the spot's Z in the ballista's frame,
     /// where zero and below are the use point's side.</summary>
-    public static bool InPlace(float distance, float localForward) => distance <= UseRange && localForward <= 0f;
+    public static bool InPlace(float distance, float localForward) => distance <= UseRange && localForward <= Behind;
 
     /// <summary>Whether the server lets a request through. The sender is checked against the player the
     /// request claims to be.</summary>

@@ -9,6 +9,6 @@ public static class HookCooldown
     public static long Arm(long nowTicks, float intervalSeconds)
     {
         double seconds = Math.Max(0d, intervalSeconds);
-        return nowTicks + (long)Math.Round(seconds * 10_000_000d);
+        return nowTicks + (long)Math.Round(seconds * TimeSpan.TicksPerSecond);
     }
 }

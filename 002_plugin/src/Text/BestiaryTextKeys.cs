@@ -44,8 +44,8 @@ public static class BestiaryTextKeys
         .. Ballista,
         .. CompendiumCatalog.Keys,
         .. ItemCatalog.All.SelectMany(i => new[] { i.Word, Description(i.Word) }),
-        "se_ecp_inked", "se_ecp_inked_tooltip",
-        "notice_step_aside", "notice_workshop_step_aside",
-        "notice_platform_unsupported", "notice_server_missing",
+        Inked, InkedTooltip,
+        NoticeStepAside, NoticeWorkshopStepAside,
+        NoticePlatformUnsupported, NoticeServerMissing,
     ];
 }
