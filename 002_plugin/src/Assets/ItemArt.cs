@@ -1,5 +1,5 @@
 namespace ZalraRia.Bestiary.Assets {
-    /// <summary>One artwork item of the plan's register.</summary>
+    /// <summary>The artwork of one creature or item.</summary>
     public sealed class ItemArt {
         public ItemArt(string item, string bundle, string model, string icon) {
             Item = item;

@@ -55,5 +55,6 @@ namespace ZalraRia.Bestiary.Catalog {
         public static IReadOnlyList<string> Keys {
             get;
             } = Pages.SelectMany(p => new[] { p.TitleKey, p.BodyKey }).Where(k => k.StartsWith("compendium_", System.StringComparison.Ordinal))
-                .Concat(new[] { "compendium_items" }).Distinct().ToArray();        }
+                .Concat(new[] { "compendium_items" }).Distinct().ToArray();
+        }
     }

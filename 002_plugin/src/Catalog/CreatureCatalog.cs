@@ -25,7 +25,7 @@ namespace ZalraRia.Bestiary.Catalog {
         SpawnerRoll,
         }
 
-    /// <summary>One planned drop of a creature.</summary>
+    /// <summary>One drop of a creature.</summary>
     public sealed class DropSpec {
         public DropSpec(string item, int min, int max, float chance = 1f, bool levelMultiplier = true,
             bool dontScale = false, string chanceSetting = null) {
@@ -61,7 +61,7 @@ namespace ZalraRia.Bestiary.Catalog {
             }
         }
 
-    /// <summary>One raised creature, exactly as the plan enumerates it.</summary>
+    /// <summary>One raised creature.</summary>
     public sealed class CreatureDefinition {
         public CreatureDefinition(string prefab, string word, string basePrefab, BestiaryModule module,
             SpawnKind spawn, IReadOnlyList<DropSpec> drops, bool keepBaseDrops, float scale = 1f,
@@ -118,7 +118,7 @@ namespace ZalraRia.Bestiary.Catalog {
             }
         }
 
-    /// <summary>The creatures from the plan's inventory.</summary>
+    /// <summary>The Bestiary's creatures.</summary>
     public static class CreatureCatalog {
         const string Skeleton = "Skeleton";
 
@@ -155,7 +155,7 @@ namespace ZalraRia.Bestiary.Catalog {
             return list.ToArray();
             }
 
-        /// <summary>The plan's seven skeleton titles, so the bone weapons can reuse the same icons and words.</summary>
+        /// <summary>The seven skeleton titles, so the bone weapons can reuse the same icons and words.</summary>
         public static readonly IReadOnlyList<(string Code, string Word)> ArsenalTitles = new (string, string)[] {
             ("Cutthroat", "Dagger"), ("Swordsman", "Sword"), ("Axeman", "Axe"), ("Bonebreaker", "Mace"),
             ("Spearman", "Spear"), ("Halberdier", "Atgeir"), ("Bowman", "Bow"),

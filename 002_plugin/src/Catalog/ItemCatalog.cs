@@ -74,7 +74,7 @@ namespace ZalraRia.Bestiary.Catalog {
             }
         }
 
-    /// <summary>One item as the plan builds it.</summary>
+    /// <summary>One Bestiary item.</summary>
     public sealed class ItemDefinition {
         public ItemDefinition(string prefab, string word, string baseItem, ItemKind kind, BestiaryModule module,
             float damageFactor = 1f, RecipeSpec recipe = null, FoodStats food = default) {
@@ -114,7 +114,7 @@ namespace ZalraRia.Bestiary.Catalog {
             }
         }
 
-    /// <summary>The items from the plan's inventory, the cloned weapons in the plan's own order.</summary>
+    /// <summary>The Bestiary's items, the cloned bone weapons first, in the order of the skeleton titles.</summary>
     public static class ItemCatalog {
         public const float BoneDamageFactor = 0.85f;
         public const int BoneWeaponLevel = 2;
