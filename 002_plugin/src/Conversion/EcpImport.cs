@@ -34,44 +34,44 @@ public static class EcpImport
         return new ImportPlan(values, notes);
     }
 
-    private static object? Read(SettingSpec spec, string raw, string id, List<ImportNote> notes)
+    private static object? Read(SettingSpec spec, string raw, string source, List<ImportNote> notes)
     {
         switch (spec.Default)
         {
             case bool _ when bool.TryParse(raw, out var flag): return flag;
-            case bool _: return Fallback(notes, id, raw, "is not true or false");
+            case bool _: return Fallback(notes, source, raw, "is not true or false");
             case int _:
             {
                 if (!int.TryParse(raw, NumberStyles.Integer, CultureInfo.InvariantCulture, out var whole))
-                    return Fallback(notes, id, raw, "is not a number");
+                    return Fallback(notes, source, raw, "is not a number");
                 var clamped = spec.Clamp(whole);
-                return Clamp(spec, whole, clamped, raw, id, notes);
+                return Clamp(spec, whole, clamped, raw, source, notes);
             }
             case float _:
             {
                 if (!float.TryParse(raw, NumberStyles.Float, CultureInfo.InvariantCulture, out var fraction)
                     || float.IsNaN(fraction) || float.IsInfinity(fraction))
-                    return Fallback(notes, id, raw, "is not a number");
+                    return Fallback(notes, source, raw, "is not a number");
                 var clamped = spec.Clamp(fraction);
-                return Clamp(spec, fraction, clamped, raw, id, notes);
+                return Clamp(spec, fraction, clamped, raw, source, notes);
             }
             case BiomeMask _ when BiomeMasks.Parse(raw) is { } mask: return mask;
-            case BiomeMask _: return Fallback(notes, id, raw, "is not a biome list");
+            case BiomeMask _: return Fallback(notes, source, raw, "is not a biome list");
             default: return raw;
         }
     }
 
-    private static object Clamp<T>(SettingSpec spec, T value, T clamped, string raw, string id, List<ImportNote> notes)
+    private static object Clamp<T>(SettingSpec spec, T value, T clamped, string raw, string source, List<ImportNote> notes)
         where T : IEquatable<T>
     {
         if (!value.Equals(clamped))
-            notes.Add(new ImportNote(ImportNoteKind.Clamped, id, raw + " is outside " + ImportPlan.Format(spec.Minimum.Value) + " to " + ImportPlan.Format(spec.Maximum.Value) + "; " + ImportPlan.Format(clamped!) + " used"));
+            notes.Add(new ImportNote(ImportNoteKind.Clamped, source, raw + " is outside " + ImportPlan.Format(spec.Minimum.Value) + " to " + ImportPlan.Format(spec.Maximum.Value) + "; " + ImportPlan.Format(clamped!) + " used"));
         return clamped!;
     }
 
-    private static object? Fallback(List<ImportNote> notes, string id, string raw, string why)
+    private static object? Fallback(List<ImportNote> notes, string source, string raw, string why)
     {
-        notes.Add(new ImportNote(ImportNoteKind.Fallback, id, "\"" + raw + "\" " + why + "; Bestiary's value kept"));
+        notes.Add(new ImportNote(ImportNoteKind.Fallback, source, "\"" + raw + "\" " + why + "; Bestiary's value kept"));
         return null;
     }
 

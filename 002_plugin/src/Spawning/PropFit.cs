@@ -38,10 +38,10 @@ public static class PropFit
         float x = Math.Abs(extent.X), y = Math.Abs(extent.Y), z = Math.Abs(extent.Z);
         if (x + y + z < MinAxis) return new(0f, 0f, 0f);
         int axis = x <= y && x <= z ? 0 : (y <= z ? 1 : 2);
-        float centre = axis == 1 ? center.Y : (axis == 0 ? center.X : center.Z);
+        float axisCenter = axis == 1 ? center.Y : (axis == 0 ? center.X : center.Z);
         float length = axis == 1 ? y : (axis == 0 ? x : z);
-        float forward = length < MinAxis || Math.Abs(centre) <= length * 0.02f
-            ? -1f : (centre > 0f ? 1f : -1f);
+        float forward = length < MinAxis || Math.Abs(axisCenter) <= length * 0.02f
+            ? -1f : (axisCenter > 0f ? 1f : -1f);
         return axis == 1 ? new(0f, forward, 0f) : (axis == 0 ? new(forward, 0f, 0f) : new(0f, 0f, forward));
     }
 

@@ -28,10 +28,10 @@ public sealed class StandInTable
     public int Count(int game, IEnumerable<(int Prefab, bool EventCreature)> objects,
         bool eventCreaturesOnly)
     {
-        if (!standIns.TryGetValue(game, out List<int>? games)) return 0;
+        if (!standIns.TryGetValue(game, out List<int>? gameStandIns)) return 0;
         int found = 0;
         foreach ((int prefab, bool eventCreature) in objects)
-            if (games.Contains(prefab) && (!eventCreaturesOnly || eventCreature)) found++;
+            if (gameStandIns.Contains(prefab) && (!eventCreaturesOnly || eventCreature)) found++;
         return found;
     }
 
